@@ -203,7 +203,8 @@ namespace RalteVik.Updater
                         update.SetVersionInfo(new VersionInfo
                         {
                             Identifier = package.Version,
-                            ChangelogUrl = package.ChangelogUrl
+                            ChangelogUrl = package.ChangelogUrl,
+                            ReleaseTime = package.ReleaseTime
                         });
 
                         if (package.Actions != null && package.Actions.Count > 0)
@@ -606,7 +607,7 @@ namespace RalteVik.Updater
         {
             if (ActiveOperation != null && ActiveOperation.ReportItem != null)
             {
-                if (ActiveOperation.ReportItem.Status != UpdateReportItemStatus.Failed)
+                if (ActiveOperation.ReportItem.Status != UpdateReportItemStatus.Failed && ActiveOperation.ReportItem.Status != UpdateReportItemStatus.Ignored)
                 {
                     ActiveOperation.ReportItem.Status = UpdateReportItemStatus.Success;
                     ActiveOperation.ReportItem.RelatedException = null;
@@ -651,6 +652,7 @@ namespace RalteVik.Updater
                     {
                         ActiveOperation.ReportItem.RelatedException = exception;
                         ActiveOperation.ReportItem.Status = UpdateReportItemStatus.Failed;
+                        ActiveOperation.Finish();
                     }
                 }
                 else AdvanceOperation();
