@@ -13,6 +13,7 @@ namespace RalteVik.Updater.Operations
         protected string FilePath;
         protected Uri Url;
         protected string TemporaryFile;
+        private readonly object TemporaryFileLock = new object();
 
         public FileDownloadOperation(UpdateManager manager, string filePath, Uri url) : base(manager)
         {
@@ -24,7 +25,8 @@ namespace RalteVik.Updater.Operations
 
         public override void Apply()
         {
-            TemporaryFile = UpdateManager.OperationDownloadFile(this, Url, FilePath);
+            // Without a synchronization context the download can complete before OperationDownloadFile returns.
+            lock (TemporaryFileLock) TemporaryFile = UpdateManager.OperationDownloadFile(this, Url, FilePath);
 
             // The download could not start: a failure goes to the report, a locked file waits for the user.
             if (string.IsNullOrEmpty(TemporaryFile) && ReportItem.Status == UpdateReportItemStatus.Failed) Finish();
@@ -32,7 +34,9 @@ namespace RalteVik.Updater.Operations
 
         public override void OnDownloadCompleted(AsyncCompletedEventArgs e)
         {
-            if (UpdateManager.OperationReplaceFile(this, FilePath, TemporaryFile)) Finish();
+            string temporaryFile;
+            lock (TemporaryFileLock) temporaryFile = TemporaryFile;
+            if (UpdateManager.OperationReplaceFile(this, FilePath, temporaryFile)) Finish();
         }
     }
 }
