@@ -2,7 +2,6 @@ using RalteVik.Updater.Report;
 using System.Globalization;
 using System.Windows.Forms;
 using RalteVik.Updater.Manager.Controls;
-using RalteVik.Updater.UpdateActions;
 
 namespace RalteVik.Updater.Forms
 {

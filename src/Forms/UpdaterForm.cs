@@ -1,11 +1,8 @@
-using RalteVik.Updater.Common;
 using RalteVik.Updater.Export;
 using RalteVik.Updater.Manager;
 using RalteVik.Updater.Manager.Controls;
-using RalteVik.Updater.Manager.Processes;
 using RalteVik.Updater.Properties;
 using RalteVik.Updater.Report;
-using RalteVik.Updater.Utils;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -1,8 +1,11 @@
 using Newtonsoft.Json;
 using System;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Security.Cryptography;
+using System.Text;
 using System.Threading.Tasks;
 
 [assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
@@ -37,6 +40,18 @@ namespace RalteVik.Updater.Tests
             string path = Path.Combine(Path.GetTempPath(), "updater-test-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(path);
             return path;
+        }
+
+        /// <summary>
+        /// A file of a version.json, whose data is the file "Path" with '/' as '_' and ".dat" at the end. No content: no hash.
+        /// </summary>
+        public static object FileEntry(string path, string content, string action = "Update", string flags = "None")
+        {
+            string hash = "";
+            if (content != null)
+                using (var sha = SHA256.Create())
+                    hash = string.Concat(sha.ComputeHash(Encoding.UTF8.GetBytes(content)).Select(b => b.ToString("x2")));
+            return new { Path = path, Identifier = path.Replace('/', '_') + ".dat", Hash = hash, Action = action, RootPath = "AppDirectory", Flags = flags };
         }
 
         public void Write(string relativePath, string content)

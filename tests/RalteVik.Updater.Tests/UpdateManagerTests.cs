@@ -6,7 +6,6 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Security.Cryptography;
-using System.Text;
 using System.Threading.Tasks;
 using Xunit;
 
@@ -44,15 +43,6 @@ namespace RalteVik.Updater.Tests
 
         public void Dispose() => Server.Dispose();
 
-        private static string Hash(string content)
-        {
-            using (var sha = SHA256.Create())
-                return string.Concat(sha.ComputeHash(Encoding.UTF8.GetBytes(content)).Select(b => b.ToString("x2")));
-        }
-
-        private static object FileEntry(string path, string content, string action = "Update", string flags = "None")
-            => new { Path = path, Identifier = path.Replace('/', '_') + ".dat", Hash = content == null ? "" : Hash(content), Action = action, RootPath = "AppDirectory", Flags = flags };
-
         /// <summary>
         /// Application folder and version 2.0 that adds a folder and a file, changes a file, deletes a file and a folder,
         /// keeps an equal file and skips a missing file flagged OnlyUpdateIfExists.
@@ -70,11 +60,11 @@ namespace RalteVik.Updater.Tests
                 new object[] { new { Path = "plugins", Action = "Update" }, new { Path = "old", Action = "Delete" } },
                 new object[]
                 {
-                    FileEntry("readme.txt", "novo arquivo"),
-                    FileEntry("app.cfg", "versao=2"),
-                    FileEntry("same.txt", "igual"),
-                    FileEntry("obsolete.txt", null, "Delete"),
-                    FileEntry("plugins/extra.txt", "nao deve vir", flags: "OnlyUpdateIfExists"),
+                    ChannelServer.FileEntry("readme.txt", "novo arquivo"),
+                    ChannelServer.FileEntry("app.cfg", "versao=2"),
+                    ChannelServer.FileEntry("same.txt", "igual"),
+                    ChannelServer.FileEntry("obsolete.txt", null, "Delete"),
+                    ChannelServer.FileEntry("plugins/extra.txt", "nao deve vir", flags: "OnlyUpdateIfExists"),
                 });
         }
 
@@ -82,7 +72,7 @@ namespace RalteVik.Updater.Tests
         public async Task NoUpdateWhenEveryHashMatches()
         {
             Server.WriteApp("app.cfg", "versao=2");
-            Server.Publish("2.0", new object[] { new { Path = "plugins", Action = "Update" } }, new object[] { FileEntry("app.cfg", "versao=2") });
+            Server.Publish("2.0", new object[] { new { Path = "plugins", Action = "Update" } }, new object[] { ChannelServer.FileEntry("app.cfg", "versao=2") });
             Directory.CreateDirectory(Path.Combine(Server.AppFolder, "plugins"));
 
             UpdateStatus status = await new TestUpdateManager(Server).CheckForUpdates();
@@ -167,7 +157,7 @@ namespace RalteVik.Updater.Tests
         {
             Server.Write("2.0/data/readme.txt.dat", "novo arquivo");
             Server.Publish("2.0", new object[0],
-                new object[] { FileEntry("missing.txt", "sem dados"), FileEntry("readme.txt", "novo arquivo") },
+                new object[] { ChannelServer.FileEntry("missing.txt", "sem dados"), ChannelServer.FileEntry("readme.txt", "novo arquivo") },
                 new object[] { new { Type = "StopService", RunTime = "BeforeUpdate", Value = "ServicoInexistente", Label = "Parando serviço" } });
             var manager = new TestUpdateManager(Server);
             await manager.CheckForUpdates();

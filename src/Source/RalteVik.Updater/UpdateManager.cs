@@ -91,7 +91,7 @@ namespace RalteVik.Updater
         /// <summary>
         /// Gets the <see cref="UpdateStatus"/> that stores the news about updates in the application.
         /// </summary>
-        protected internal UpdateStatus UpdateStatus { get; set; }
+        public UpdateStatus UpdateStatus { get; protected internal set; }
 
         /// <summary>
         /// Gets the active <see cref="UpdateOperation"/> used for a single update or overwrite action.
