@@ -11,7 +11,7 @@ namespace RalteVik.Updater.Manager
         /// <summary>
         /// Gets the folder where the updater keeps its temporary files.
         /// </summary>
-        public static string TempFolder { get; } = Path.Combine(Path.GetTempPath(), "RalteVik.Updater");
+        private static string TempFolder { get; } = Path.Combine(Path.GetTempPath(), "RalteVik.Updater");
 
         /// <summary>
         /// Gets a value indicating whether the temporary folder exists and can be cleared.
