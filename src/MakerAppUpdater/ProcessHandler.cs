@@ -67,21 +67,21 @@ namespace RalteVik.Updater
                 if (result != 0) throw new Exception("Não foi possível registrar o arquivo no Restart Manager (" + result + ").");
 
                 uint needed, count = 0, rebootReasons = RmRebootReasonNone;
+                var infos = new RM_PROCESS_INFO[0];
                 result = RmGetList(handle, out needed, ref count, null, ref rebootReasons);
                 if (result == ERROR_MORE_DATA)
                 {
-                    var infos = new RM_PROCESS_INFO[needed];
+                    infos = new RM_PROCESS_INFO[needed];
                     count = needed;
                     result = RmGetList(handle, out needed, ref count, infos, ref rebootReasons);
-                    if (result != 0) throw new Exception("Não foi possível listar os processos do Restart Manager (" + result + ").");
-
-                    for (int i = 0; i < count; i++)
-                    {
-                        try { processes.Add(Process.GetProcessById(infos[i].Process.dwProcessId)); }
-                        catch (ArgumentException) { } // O processo já terminou.
-                    }
                 }
-                else if (result != 0) throw new Exception("Não foi possível listar os processos do Restart Manager (" + result + ").");
+                if (result != 0) throw new Exception("Não foi possível listar os processos do Restart Manager (" + result + ").");
+
+                for (int i = 0; i < count; i++)
+                {
+                    try { processes.Add(Process.GetProcessById(infos[i].Process.dwProcessId)); }
+                    catch (ArgumentException) { } // O processo já terminou.
+                }
             }
             finally
             {
