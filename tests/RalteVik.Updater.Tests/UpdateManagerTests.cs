@@ -69,17 +69,20 @@ namespace RalteVik.Updater.Tests
         }
 
         [Fact]
-        public async Task NoUpdateWhenEveryHashMatches()
+        public async Task NoUpdateWhenEveryHashMatchesOnEveryCheck()
         {
             Server.WriteApp("app.cfg", "versao=2");
             Server.Publish("2.0", new object[] { new { Path = "plugins", Action = "Update" } }, new object[] { ChannelServer.FileEntry("app.cfg", "versao=2") });
             Directory.CreateDirectory(Path.Combine(Server.AppFolder, "plugins"));
 
-            UpdateStatus status = await new TestUpdateManager(Server).CheckForUpdates();
+            var manager = new TestUpdateManager(Server);
 
-            Assert.Equal(UpdateCheckProcessStatus.Success, status.Status);
-            Assert.False(status.NeedUpdate);
-            Assert.Equal("2.0", status.NewVersion.Identifier);
+            foreach (UpdateStatus status in new[] { await manager.CheckForUpdates(), await manager.CheckForUpdates() })
+            {
+                Assert.Equal(UpdateCheckProcessStatus.Success, status.Status);
+                Assert.False(status.NeedUpdate);
+                Assert.Equal("2.0", status.NewVersion.Identifier);
+            }
         }
 
         [Fact]

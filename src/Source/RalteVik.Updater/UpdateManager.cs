@@ -180,6 +180,8 @@ namespace RalteVik.Updater
             try
             {
                 if (HttpClient == null) HttpClient = new HttpClient();
+                ApplicationFiles.Clear();
+                ApplicationFolders.Clear();
 
                 Uri channelUri = new Uri(Channel.URL);
                 Uri channelIndexUri = new Uri(channelUri, "updates.json");

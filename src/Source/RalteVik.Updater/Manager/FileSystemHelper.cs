@@ -19,7 +19,7 @@ namespace RalteVik.Updater.Manager
         public static bool CanClearTempFolder => Directory.Exists(TempFolder);
 
         /// <summary>
-        /// Checks whether a file is in use by another handle. A file that doesn't exist is not locked.
+        /// Checks whether a file is in use by another handle. A file that doesn't exist, or that can't be opened for writing, is not locked.
         /// </summary>
         /// <param name="path">The full path of the file.</param>
         public static bool IsFileLocked(string path)
@@ -33,6 +33,10 @@ namespace RalteVik.Updater.Manager
             catch (IOException)
             {
                 return true;
+            }
+            catch (UnauthorizedAccessException)
+            {
+                return false;
             }
         }
 
