@@ -314,15 +314,15 @@ namespace RalteVik.Updater.Forms
         public Label UpdateFinishSubLabel;
         private Label UpdateFinishLabel;
         private PictureBox CheckmarkPicture;
-        public Label label1;
-        private Label label2;
+        public Label NoUpdatesSubLabel;
+        private Label NoUpdatesLabel;
         private Button FinalizeButton3;
         private PictureBox CheckmarkPicture2;
         public TabPage NoUpdatesPage;
         public TabPage SearchingUpdatesPage;
         public TabPage UpdateCheckFailPage;
         public Label ErrorStatusLabel;
-        private Label label4;
+        private Label UpdateCheckFailLabel;
         private Button FinalizeButton4;
         private PictureBox FailPicture;
         private BackgroundWorker UpdateWorker;
@@ -426,13 +426,13 @@ namespace RalteVik.Updater.Forms
             this.UpdateFinishLabel = new Label();
             this.CheckmarkPicture = new PictureBox();
             this.NoUpdatesPage = new TabPage();
-            this.label1 = new Label();
-            this.label2 = new Label();
+            this.NoUpdatesSubLabel = new Label();
+            this.NoUpdatesLabel = new Label();
             this.FinalizeButton3 = new Button();
             this.CheckmarkPicture2 = new PictureBox();
             this.UpdateCheckFailPage = new TabPage();
             this.ErrorStatusLabel = new Label();
-            this.label4 = new Label();
+            this.UpdateCheckFailLabel = new Label();
             this.FinalizeButton4 = new Button();
             this.FailPicture = new PictureBox();
             this.WaitTimer = new System.Windows.Forms.Timer(this.components);
@@ -1273,8 +1273,8 @@ namespace RalteVik.Updater.Forms
             // 
             // NoUpdatesPage
             // 
-            this.NoUpdatesPage.Controls.Add(this.label1);
-            this.NoUpdatesPage.Controls.Add(this.label2);
+            this.NoUpdatesPage.Controls.Add(this.NoUpdatesSubLabel);
+            this.NoUpdatesPage.Controls.Add(this.NoUpdatesLabel);
             this.NoUpdatesPage.Controls.Add(this.FinalizeButton3);
             this.NoUpdatesPage.Controls.Add(this.CheckmarkPicture2);
             this.NoUpdatesPage.Location = new Point(4, 22);
@@ -1285,28 +1285,28 @@ namespace RalteVik.Updater.Forms
             this.NoUpdatesPage.Text = "Sem Atualização";
             this.NoUpdatesPage.UseVisualStyleBackColor = true;
             // 
-            // label1
+            // NoUpdatesSubLabel
             // 
-            this.label1.Anchor = AnchorStyles.Left | AnchorStyles.Right;
-            this.label1.Font = new Font("Segoe UI", 9F);
-            this.label1.Location = new Point(20, 335);
-            this.label1.Name = "label1";
-            this.label1.Size = new Size(687, 18);
-            this.label1.TabIndex = 72;
-            this.label1.Text = "Você já está com a versão mais recente.";
-            this.label1.TextAlign = ContentAlignment.MiddleCenter;
+            this.NoUpdatesSubLabel.Anchor = AnchorStyles.Left | AnchorStyles.Right;
+            this.NoUpdatesSubLabel.Font = new Font("Segoe UI", 9F);
+            this.NoUpdatesSubLabel.Location = new Point(20, 335);
+            this.NoUpdatesSubLabel.Name = "NoUpdatesSubLabel";
+            this.NoUpdatesSubLabel.Size = new Size(687, 18);
+            this.NoUpdatesSubLabel.TabIndex = 72;
+            this.NoUpdatesSubLabel.Text = "Você já está com a versão mais recente.";
+            this.NoUpdatesSubLabel.TextAlign = ContentAlignment.MiddleCenter;
             // 
-            // label2
+            // NoUpdatesLabel
             // 
-            this.label2.Anchor = AnchorStyles.Left | AnchorStyles.Right;
-            this.label2.Font = new Font("Segoe UI Semilight", 18F, FontStyle.Regular, GraphicsUnit.Point, 0);
-            this.label2.ForeColor = Color.FromArgb(123, 181, 162);
-            this.label2.Location = new Point(20, 295);
-            this.label2.Name = "label2";
-            this.label2.Size = new Size(687, 39);
-            this.label2.TabIndex = 71;
-            this.label2.Text = "Nenhuma Atualização!";
-            this.label2.TextAlign = ContentAlignment.MiddleCenter;
+            this.NoUpdatesLabel.Anchor = AnchorStyles.Left | AnchorStyles.Right;
+            this.NoUpdatesLabel.Font = new Font("Segoe UI Semilight", 18F, FontStyle.Regular, GraphicsUnit.Point, 0);
+            this.NoUpdatesLabel.ForeColor = Color.FromArgb(123, 181, 162);
+            this.NoUpdatesLabel.Location = new Point(20, 295);
+            this.NoUpdatesLabel.Name = "NoUpdatesLabel";
+            this.NoUpdatesLabel.Size = new Size(687, 39);
+            this.NoUpdatesLabel.TabIndex = 71;
+            this.NoUpdatesLabel.Text = "Nenhuma Atualização!";
+            this.NoUpdatesLabel.TextAlign = ContentAlignment.MiddleCenter;
             // 
             // FinalizeButton3
             // 
@@ -1340,7 +1340,7 @@ namespace RalteVik.Updater.Forms
             // UpdateCheckFailPage
             // 
             this.UpdateCheckFailPage.Controls.Add(this.ErrorStatusLabel);
-            this.UpdateCheckFailPage.Controls.Add(this.label4);
+            this.UpdateCheckFailPage.Controls.Add(this.UpdateCheckFailLabel);
             this.UpdateCheckFailPage.Controls.Add(this.FinalizeButton4);
             this.UpdateCheckFailPage.Controls.Add(this.FailPicture);
             this.UpdateCheckFailPage.Location = new Point(4, 22);
@@ -1362,17 +1362,17 @@ namespace RalteVik.Updater.Forms
             this.ErrorStatusLabel.Text = "Nenhuma informação disponível.";
             this.ErrorStatusLabel.TextAlign = ContentAlignment.MiddleCenter;
             // 
-            // label4
+            // UpdateCheckFailLabel
             // 
-            this.label4.Anchor = AnchorStyles.Left | AnchorStyles.Right;
-            this.label4.Font = new Font("Segoe UI Semilight", 18F, FontStyle.Regular, GraphicsUnit.Point, 0);
-            this.label4.ForeColor = Color.FromArgb(255, 128, 128);
-            this.label4.Location = new Point(20, 295);
-            this.label4.Name = "label4";
-            this.label4.Size = new Size(687, 39);
-            this.label4.TabIndex = 75;
-            this.label4.Text = "Falha ao Buscar Atualização!";
-            this.label4.TextAlign = ContentAlignment.MiddleCenter;
+            this.UpdateCheckFailLabel.Anchor = AnchorStyles.Left | AnchorStyles.Right;
+            this.UpdateCheckFailLabel.Font = new Font("Segoe UI Semilight", 18F, FontStyle.Regular, GraphicsUnit.Point, 0);
+            this.UpdateCheckFailLabel.ForeColor = Color.FromArgb(255, 128, 128);
+            this.UpdateCheckFailLabel.Location = new Point(20, 295);
+            this.UpdateCheckFailLabel.Name = "UpdateCheckFailLabel";
+            this.UpdateCheckFailLabel.Size = new Size(687, 39);
+            this.UpdateCheckFailLabel.TabIndex = 75;
+            this.UpdateCheckFailLabel.Text = "Falha ao Buscar Atualização!";
+            this.UpdateCheckFailLabel.TextAlign = ContentAlignment.MiddleCenter;
             // 
             // FinalizeButton4
             // 
