@@ -161,9 +161,9 @@ namespace RalteVik.Updater
         public virtual string GetRelativePath(string filename)
         {
             FileInfo info = new FileInfo(filename);
-            string baseDirectory = ApplicationDirectoryInfo.FullName;
+            string baseDirectory = ApplicationDirectoryInfo.FullName.TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
             string absFileName = info.FullName;
-            return absFileName.StartsWith(baseDirectory) ? absFileName.Substring(baseDirectory.Length + 1) : absFileName;
+            return absFileName.StartsWith(baseDirectory) ? absFileName.Substring(baseDirectory.Length) : absFileName;
         }
 
         /// <summary>
