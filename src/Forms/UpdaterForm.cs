@@ -258,11 +258,10 @@ namespace RalteVik.Updater.Forms
         {
             try
             {
-                var dialog = new SaveFileDialog();
+                using var dialog = new SaveFileDialog();
                 dialog.FileName = "update-" + Math.Abs(DateTime.Now.ToBinary()).ToString() + ".log";
                 dialog.Filter = "Arquivo LOG (*.log) | *.log | Todos os Arquivos (*.*) | *.*";
                 if (dialog.ShowDialog() == DialogResult.OK) UpdateManager.ExportReportToFile(dialog.FileName);
-                dialog.Dispose();
             }
             catch(Exception err)
             {

@@ -393,9 +393,11 @@ namespace RalteVik.Updater
                         {
                             try
                             {
+                                string fileName = "";
+                                try { fileName = process.MainModule.FileName; } catch { }
                                 UpdaterForm.FileLockedListView.Items.Add(new ListViewItem(new string[]
                                 {
-                                process.ProcessName, process.StartInfo.FileName, process.Id.ToString()
+                                process.ProcessName, fileName, process.Id.ToString()
                                 }));
                             }
                             catch { }
@@ -538,8 +540,8 @@ namespace RalteVik.Updater
 
         public void ExportReportToFile(string file)
         {
-            FileStream fileStream = File.Create(file);
-            StreamWriter textWriter = new StreamWriter(fileStream);
+            using FileStream fileStream = File.Create(file);
+            using StreamWriter textWriter = new StreamWriter(fileStream);
 
             textWriter.WriteLine(Application.ProductName + " " + Application.ProductVersion);
             textWriter.WriteLine("Relatório gerado em " + DateTime.Now.ToString());
@@ -621,11 +623,6 @@ namespace RalteVik.Updater
                     textWriter.WriteLine("");
                 }
             }
-
-            textWriter.Close();
-            fileStream.Close();
-            textWriter.Dispose();
-            fileStream.Dispose();
         }
 
         protected override void OnUpdateFinished()
